@@ -1,0 +1,6 @@
+namespace AppInventario.Clases
+{
+    public class RestService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AppInventario.Models
+{
+    public class ItemP
+    {
+    }
+}

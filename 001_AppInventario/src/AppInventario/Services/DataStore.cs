@@ -1,0 +1,6 @@
+namespace AppInventario.Services
+{
+    public class DataStore
+    {
+    }
+}
