@@ -45,17 +45,17 @@ namespace AndroidDevice
                 .Invoke(actividad, new object[] { null });
         }
 
-        // The modal page on top, else the page that the shell shows, made as the shell's renderer does.
+        // The modal page on top, else the page that the shell shows, made and marked as shown as
+        // the platform's renderers do (a page hands its alerts to the platform once it is shown).
         public Page PaginaActual
         {
             get
             {
                 var principal = Application.Current.MainPage;
-                if (principal.Navigation.ModalStack.Count > 0)
-                    return principal.Navigation.ModalStack.Last();
-                if (principal is Shell shell)
-                    return ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
-                return principal;
+                var pagina = principal.Navigation.ModalStack.LastOrDefault()
+                    ?? ((IShellContentController)((Shell)principal).CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+                pagina.IsPlatformEnabled = true;
+                return pagina;
             }
         }
 

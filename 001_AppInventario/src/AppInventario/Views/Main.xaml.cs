@@ -203,8 +203,7 @@ namespace AppInventario.Views
             _RegistroInventario.Ubicacion = Label_UbicacionSel.Text;
             _RegistroInventario.APPOrigen = "APPInventario";
             _RegistroInventario.Empresa = "GIL";
-            // Non-numeric text throws here, before any request is sent. The body still sends the
-            // raw text for Cantidad.
+            // Non-numeric text throws here, before any request is sent.
             _RegistroInventario.Cantidad = Convert.ToDecimal( txtCantidad.Text);
             _RegistroInventario.Revisado = false;
             _RegistroInventario.Procesado = false;
@@ -219,7 +218,7 @@ namespace AppInventario.Views
                 Variante = _RegistroInventario.Variante,
                 Almacen = _RegistroInventario.Almacen,
                 Ubicacion = _RegistroInventario.Ubicacion,
-                Cantidad = txtCantidad.Text,
+                Cantidad = _RegistroInventario.Cantidad,
                 UnidadMedida = _RegistroInventario.Unidad,
                 APPOrigen = _RegistroInventario.APPOrigen,
                 Empresa = _RegistroInventario.Empresa,
