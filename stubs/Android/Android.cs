@@ -107,7 +107,7 @@ namespace Xamarin.Forms.Platform.Android
 {
     public class FormsAppCompatActivity : global::Android.App.Activity
     {
-        public void LoadApplication(Application application)
+        protected void LoadApplication(Application application)
         {
             Application.Current = application;
             application.SendStart();

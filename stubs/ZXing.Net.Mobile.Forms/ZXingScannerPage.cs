@@ -11,11 +11,6 @@ namespace ZXing.Net.Mobile.Forms
 
         public event ScanResultDelegate OnScanResult;
 
-        public ZXingScannerPage()
-        {
-            Title = "Escáner";
-        }
-
         // Called by the host when the camera reads a code; an empty text is an empty read.
         public void Leer(string codigo)
         {
