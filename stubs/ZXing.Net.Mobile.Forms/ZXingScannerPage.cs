@@ -11,10 +11,14 @@ namespace ZXing.Net.Mobile.Forms
 
         public event ScanResultDelegate OnScanResult;
 
+        // The camera reads until the app sets this to false.
+        public bool IsScanning { get; set; } = true;
+
         // Called by the host when the camera reads a code; an empty text is an empty read.
         public void Leer(string codigo)
         {
-            OnScanResult?.Invoke(new Result(codigo ?? "", null, null, BarcodeFormat.All_1D));
+            if (IsScanning)
+                OnScanResult?.Invoke(new Result(codigo ?? "", null, null, BarcodeFormat.All_1D));
         }
     }
 }

@@ -36,6 +36,18 @@ namespace AppInventario.Tests
         }
 
         [Fact]
+        public void SinServidorGrabarMuestraElErrorYLaListaQuedaVacia()
+        {
+            var servidor = new ServidorPrueba();
+            var dispositivo = Iniciar();
+            Ejecutar(dispositivo, "type txtProducto 1000", "tap Manual", "select 1");
+            servidor.Dispose();
+
+            Assert.EndsWith("alert Error: El registro no se ha cargado [OK]\n", Ejecutar(dispositivo, "tap Grabar"));
+            Assert.Contains("list listView: 0 rows", Ejecutar(dispositivo, "tap Manual"));
+        }
+
+        [Fact]
         public void EscanearLlenaElCodigoYLaLista()
         {
             using var servidor = new ServidorPrueba();
@@ -48,6 +60,13 @@ namespace AppInventario.Tests
 
             // An empty read keeps the previous code.
             Assert.Equal(pantalla, Ejecutar(dispositivo, "tap Escanear", "scan"));
+
+            // The camera reads on before the page is closed; only the first read counts.
+            Ejecutar(dispositivo, "tap Escanear");
+            var escaner = (ZXing.Net.Mobile.Forms.ZXingScannerPage)dispositivo.PaginaActual;
+            escaner.Leer("2000");
+            escaner.Leer("1000");
+            Assert.Equal(pantalla, dispositivo.Pantalla());
         }
 
         [Fact]
@@ -63,8 +82,13 @@ namespace AppInventario.Tests
         public void GrabarCargaElRegistroSiguiente()
         {
             using var servidor = new ServidorPrueba();
-            var pantalla = Ejecutar(Iniciar(), "type txtProducto 1000", "tap Manual", "select 1", "type txtCantidad 11", "tap Grabar");
+            var dispositivo = Iniciar();
 
+            // A quantity that is no number shows the error, posts nothing and keeps the panel.
+            var pantalla = Ejecutar(dispositivo, "type txtProducto 1000", "tap Manual", "select 1", "type txtCantidad abc", "tap Grabar");
+            Assert.EndsWith("button btnGrabar: Grabar\nbutton: Escanear\nalert Error: El registro no se ha cargado [OK]\n", pantalla);
+
+            pantalla = Ejecutar(dispositivo, "type txtCantidad 11", "tap Grabar");
             var registro = servidor.Tablas["WebServicesProcess"].AsArray().Last().AsObject();
             Assert.StartsWith(DateTime.Today.ToString("yyyy-MM-dd"), registro["FechaD"].ToString());
             registro.Remove("FechaD");

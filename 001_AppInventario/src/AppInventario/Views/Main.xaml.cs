@@ -74,8 +74,10 @@ namespace AppInventario.Views
             var scan = new ZXing.Net.Mobile.Forms.ZXingScannerPage();
             await Application.Current.MainPage.Navigation.PushModalAsync(scan);
             // The result is handled on the main thread because it closes the scanner and updates
-            // page controls.
+            // page controls. The scanner stops at the first read, so it is closed only once.
             scan.OnScanResult += (result) =>
+            {
+                scan.IsScanning = false;
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await Application.Current.MainPage.Navigation.PopModalAsync();
@@ -109,6 +111,7 @@ namespace AppInventario.Views
 
                     }
                 });
+            };
         }
         private void btnEjecutaWeb_Clicked(object sender, EventArgs e)
         {
@@ -167,8 +170,9 @@ namespace AppInventario.Views
             var Mycontent = response.Content;
 
 
-            // The OData JSON response carries its rows in the "value" array.
-            _Producto = Newtonsoft.Json.JsonConvert.DeserializeObject<ProductoJson>(Mycontent.ToString()).value;
+            // The OData JSON response carries its rows in the "value" array. No response, or one
+            // without rows, gives an empty list.
+            _Producto = Newtonsoft.Json.JsonConvert.DeserializeObject<ProductoJson>(Mycontent.ToString())?.value ?? new List<Producto>();
 
 
             return _Producto;
@@ -203,8 +207,14 @@ namespace AppInventario.Views
             _RegistroInventario.Ubicacion = Label_UbicacionSel.Text;
             _RegistroInventario.APPOrigen = "APPInventario";
             _RegistroInventario.Empresa = "GIL";
-            // Non-numeric text throws here, before any request is sent.
-            _RegistroInventario.Cantidad = Convert.ToDecimal( txtCantidad.Text);
+            // Text that is no number shows the error alert and keeps the panel, before the record is
+            // posted.
+            if (!decimal.TryParse(txtCantidad.Text, out decimal cantidad))
+            {
+                OnAlertSimple2();
+                return;
+            }
+            _RegistroInventario.Cantidad = cantidad;
             _RegistroInventario.Revisado = false;
             _RegistroInventario.Procesado = false;
             _RegistroInventario.Unidad = "";
@@ -284,7 +294,7 @@ namespace AppInventario.Views
 
             _RegistroInventario = new List<RegistroInventario>();
 
-            _RegistroInventario = Newtonsoft.Json.JsonConvert.DeserializeObject<RegistroInventarioJson>(Mycontent.ToString()).value;
+            _RegistroInventario = Newtonsoft.Json.JsonConvert.DeserializeObject<RegistroInventarioJson>(Mycontent.ToString())?.value ?? _RegistroInventario;
 
 
 
@@ -292,7 +302,7 @@ namespace AppInventario.Views
 
 
             // This takes the last record in the order the service returns, not the highest
-            // IdProceso. An empty result gives 0.
+            // IdProceso. An empty result, or no response, gives 0.
             int id = _RegistroInventario.LastOrDefault()?.IdProceso ?? 0;
             return id;
 
@@ -309,6 +319,8 @@ namespace AppInventario.Views
             var scan = new ZXing.Net.Mobile.Forms.ZXingScannerPage();
             await Application.Current.MainPage.Navigation.PushModalAsync(scan);
             scan.OnScanResult += (result) =>
+            {
+                scan.IsScanning = false;
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await Application.Current.MainPage.Navigation.PopModalAsync();
@@ -343,6 +355,7 @@ namespace AppInventario.Views
                     listView.ItemsSource = _ProductoMuestra;
 
                 });
+            };
         }
 
         private void OnButtonClicked2(object sender, EventArgs e)
