@@ -100,7 +100,7 @@ namespace AppInventario.Views
                             // is not "0" is what stays shown.
                             Label_Producto.Text = itemv.Item_No.ToString();
                             Label_Descripcion.Text = itemv.Description.ToString();
-                            Label_Candidad.Text = itemv.Total.ToString();
+                            Label_Cantidad.Text = itemv.Total.ToString();
 
                             Label_Ubicacion.Text = itemv.Bin_Code.ToString();
 
@@ -185,7 +185,7 @@ namespace AppInventario.Views
 
             // The new IdProceso is the last returned record's IdProceso plus one. For example, a
             // last IdProceso of 41 posts 42, and an empty list posts 1.
-            int UltimoIdProceso = UlitmoMovimineto();
+            int UltimoIdProceso = UltimoMovimiento();
             RestClient client = new RestClient(DatosConect.Servidor);
             client.Authenticator =
                new NtlmAuthenticator(DatosConect.UsuarioServidor, DatosConect.PassUsuarioServidor);
@@ -274,7 +274,7 @@ namespace AppInventario.Views
         {
             await DisplayAlert("Error", "El registro no se ha cargado", "OK");
         }
-        public int UlitmoMovimineto()
+        public int UltimoMovimiento()
         {
 
 
@@ -390,12 +390,12 @@ namespace AppInventario.Views
                 return;
 
 
-            var Producto = (ElementoListP)e.SelectedItem;
+            var Elemento = (ElementoListP)e.SelectedItem;
 
 
-            var location = Producto.Location;
-            var name = Producto.Name;
-            var age = Producto.Age;
+            var location = Elemento.Location;
+            var name = Elemento.Name;
+            var age = Elemento.Age;
             Separador3.IsVisible = true;
             Label1.IsVisible = true;
             txtCantidad.IsVisible = true;
@@ -403,8 +403,8 @@ namespace AppInventario.Views
             Separador2.IsVisible = true;
             Label_UbicacionSel.IsVisible = true;
             // The quantity field starts with the bin's current stock, because Age holds Total.
-            txtCantidad.Text = Producto.Age;
-            Label_UbicacionSel.Text = Producto.Location;
+            txtCantidad.Text = Elemento.Age;
+            Label_UbicacionSel.Text = Elemento.Location;
             btnGrabar.IsVisible = true;
             ((ListView)sender).SelectedItem = null;
         }
