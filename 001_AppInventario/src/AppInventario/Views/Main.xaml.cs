@@ -164,15 +164,14 @@ namespace AppInventario.Views
             var itemNo = txtProducto.Text?.Replace("'", "''");
 
             // Only location GENERAL is queried, the same value Grabar writes as Almacen.
-            var request = new RestRequest($"QInventarioUb?$format=json&$filter=Item_No eq '{itemNo}' and Location_Code eq '{"GENERAL"}'", Method.GET);
+            var request = new RestRequest($"QInventarioUb?$format=json&$filter=Item_No eq '{itemNo}' and Location_Code eq 'GENERAL'", Method.GET);
 
             IRestResponse response = client.Execute(request); // envia la peticion hay que enviarla a un string
-            var Mycontent = response.Content;
 
 
             // The OData JSON response carries its rows in the "value" array. No response, or one
             // without rows, gives an empty list.
-            _Producto = Newtonsoft.Json.JsonConvert.DeserializeObject<ProductoJson>(Mycontent.ToString())?.value ?? new List<Producto>();
+            _Producto = Newtonsoft.Json.JsonConvert.DeserializeObject<ProductoJson>(response.Content)?.value ?? new List<Producto>();
 
 
             return _Producto;
@@ -193,7 +192,7 @@ namespace AppInventario.Views
 
 
 
-            RestRequest request = new RestRequest($"WebServicesProcess", Method.POST);
+            RestRequest request = new RestRequest("WebServicesProcess", Method.POST);
 
 
 
@@ -241,7 +240,6 @@ namespace AppInventario.Views
             request.AddJsonBody(jsonbody);
 
             IRestResponse response = client.Execute(request);
-            var content = response.Content;
 
             // Only the status description "Created" (HTTP 201) counts as success. Any other
             // status, or no response at all, shows the error alert.
@@ -285,16 +283,15 @@ namespace AppInventario.Views
             new NtlmAuthenticator(DatosConect.UsuarioServidor, DatosConect.PassUsuarioServidor);
 
 
-            var request = new RestRequest($"WebServicesProcess?$format=json", Method.GET);
+            var request = new RestRequest("WebServicesProcess?$format=json", Method.GET);
 
             IRestResponse response = client.Execute(request); // envia la peticion hay que enviarla a un string
-            var Mycontent = response.Content;
 
 
 
             _RegistroInventario = new List<RegistroInventario>();
 
-            _RegistroInventario = Newtonsoft.Json.JsonConvert.DeserializeObject<RegistroInventarioJson>(Mycontent.ToString())?.value ?? _RegistroInventario;
+            _RegistroInventario = Newtonsoft.Json.JsonConvert.DeserializeObject<RegistroInventarioJson>(response.Content)?.value ?? _RegistroInventario;
 
 
 
@@ -393,9 +390,6 @@ namespace AppInventario.Views
             var Elemento = (ElementoListP)e.SelectedItem;
 
 
-            var location = Elemento.Location;
-            var name = Elemento.Name;
-            var age = Elemento.Age;
             Separador3.IsVisible = true;
             Label1.IsVisible = true;
             txtCantidad.IsVisible = true;
